@@ -9,8 +9,5 @@ public sealed class ResolverDependencyAttribute : Attribute
 {
     public ResolverDependencyAttribute(Type dependency)
     {
-        Dependency = dependency;
     }
-
-    public Type Dependency { get; }
 }
