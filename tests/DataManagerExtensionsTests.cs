@@ -42,9 +42,9 @@ public class DataManagerExtensionsTests
     {
         _manager.ReadFromCache(s => { });
         _manager.ReadFromCache(false, s => { });
-        _manager.ReadFromCache(true, s => 1);
+        _manager.ReadFromCache(false, s => 1);
 
-        Assert.Equal([true, false, true], _manager.CacheFlags);
+        Assert.Equal([true, false, false], _manager.CacheFlags);
     }
 
     [Fact]

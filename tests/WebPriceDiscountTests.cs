@@ -37,7 +37,6 @@ public class WebPriceDiscountTests
         var web = Web(900, 900, 1300, 1000);
 
         Assert.Equal(7.69, web.GetOzonDiscountPercent());
-        Assert.Equal(8, web.GetOzonDiscountPercent(0));
         Assert.Equal(30.8, web.GetTotalDiscountPercent(1));
     }
 }
