@@ -4,7 +4,7 @@ using PRILEVIA.Define.Services.DataManagement.Entities;
 
 namespace PRILEVIA.Define.Services.DataManagement;
 
-public static class GlobalIDataReadSessionExtensions
+public static class IGlobalDataReadSessionExtensions
 {
     /// <summary>
     /// Keys the rates by SKU within one shop. ToDictionary throws if that shop has two rates with
